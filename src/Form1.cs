@@ -41,12 +41,12 @@ namespace GeoIP
             String IP_Str = "";
             CountryLookupClass clc;
             // GeoIP.dat is looked for next to the executable, not in the working directory.
-            String myData = Application.StartupPath + "\\GeoIP.dat";
+            String geoIPFileName = Application.StartupPath + "\\GeoIP.dat";
 
             //ファイル検索用にインスタンス作成
-            clc = new CountryLookupClass(myData);
+            clc = new CountryLookupClass(geoIPFileName);
 
-            if (!File.Exists(myData))
+            if (!File.Exists(geoIPFileName))
             {
                 MessageBox.Show("GeoIP.datファイルがありません" + Environment.NewLine + 
                     "バージョン情報のリンクからファイルをダウンロードして" + Environment.NewLine + 
