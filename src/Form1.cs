@@ -128,7 +128,7 @@ namespace GeoIP
         {
             DateTime dtNow;
             StreamWriter objFile;
-            String strString = "";
+            String strLine = "";
             String strFileName = "";
 
             dtNow = DateTime.Now;
@@ -173,27 +173,27 @@ namespace GeoIP
                     //表示のみ置いていく
                     if (varColumn.Visible == true)
                     {
-                        if (strString != "\t")
+                        if (strLine != "\t")
                         {
-                            strString += varColumn.HeaderText + "\t";
+                            strLine += varColumn.HeaderText + "\t";
                         }
                         else
                         {
-                            strString = varColumn.HeaderText + "\t";
+                            strLine = varColumn.HeaderText + "\t";
                         }
                     }
                 }
-                objFile.WriteLine(strString);
+                objFile.WriteLine(strLine);
 
 
                 //本体を置いていく
                 foreach (DataGridViewRow varRow in dataGridViewResult.Rows)
                 {
-                    // FileWriteFunc clears strString and refills it with this row, so the header
+                    // FileWriteFunc clears strLine and refills it with this row, so the header
                     // text is not carried into the data lines.
-                    FileWriteFunc(varRow, ref strString);
+                    FileWriteFunc(varRow, ref strLine);
 
-                    objFile.WriteLine(strString);
+                    objFile.WriteLine(strLine);
                 }
                 objFile.Close();
             }
